@@ -48,6 +48,10 @@ namespace Phone.Tests
             Shown();
             phone.LoadUrl(Cart);
             Assert.Equal(new[] { "Loading shown", Cart, "Loading hidden" }, Shown());
+            // The network drops after the start: a link still shows only loading, no alert
+            Connectivity.NetworkAccess = NetworkAccess.None;
+            phone.LoadUrl(Cart);
+            Assert.Equal(new[] { "Loading shown", Cart, "Loading hidden" }, Shown());
         }
 
         [Fact]

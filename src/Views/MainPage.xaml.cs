@@ -15,15 +15,13 @@ namespace MellaVel.Views
         }
         private void AmoFigWebView_Navigated(object sender, WebNavigatedEventArgs e) //Método para verificar se a página terminou o carregamento
         {
-            // The loading indicator lives on the shared UserDialogs.Instance, so any instance can
-            // hide what another showed.
-            var mainPageViewModel = new MainPageViewModel();
+            var mainPageViewModel = (MainPageViewModel)BindingContext;
             mainPageViewModel.Loaded(); //Quando a página carregar vai desativar o carregamento de página
         }
 
         private void AmoFigWebView_Navigating(object sender, WebNavigatingEventArgs e) //Método para verificar se a página está carregando
         {
-        var mainPageViewModel = new MainPageViewModel();
+        var mainPageViewModel = (MainPageViewModel)BindingContext;
         mainPageViewModel.Loading(); //Quando a página está carregando
         }
 
